@@ -391,7 +391,10 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 	
 	public void FindScripts()
 	{
-
+		TmpObj = GameObject.FindWithTag("MenuMainLoop");
+		if (TmpObj != null) {
+			Script = TmpObj.GetComponent<MenuMainLoop>();
+		}
 	}
 
 	public void BeginStart()
