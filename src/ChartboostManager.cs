@@ -689,12 +689,10 @@ public class ChartboostManager : MonoBehaviour
 					AppId = "TVOS_UNLOCKED_TROPHYHUNT_APP_ID";
 					AppSignature = "TVOS_UNLOCKED_TROPHYHUNT_APP_SIGNATURE";
 				}
-				// This title block assigns the same strings as the Dino2Game block above. If both
-				// flags are true, the order of the two blocks does not change the result.
 				if (Script.DinoSafariGame == true)
 				{
-					AppId = "TVOS_UNLOCKED_DINO2_APP_ID";
-					AppSignature = "TVOS_UNLOCKED_DINO2_APP_SIGNATURE";
+					AppId = "TVOS_UNLOCKED_DINOSAFARI_APP_ID";
+					AppSignature = "TVOS_UNLOCKED_DINOSAFARI_APP_SIGNATURE";
 				}
 				if (Script.Safari4x4Game == true)
 				{

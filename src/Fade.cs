@@ -41,9 +41,8 @@ public class Fade : MonoBehaviour
     {
         fadeCanvasGroup.alpha = 1;//Set the alpha to 1 so the screen is going to be completely black
         StartCoroutine(FadeClear(0.25f)); //Calls fadeClear function and assign the speed to 0.25
-        // At speed 0.25 the fade takes about 4 seconds, so the canvas is hidden at 2.75 seconds
-        // while the overlay is still partly dark.
-        StartCoroutine(TurnFadOff(2.75f));//Turn the fade canvas off after 2.75 seconds
+        // At speed 0.25 the fade takes about 4 seconds, so the canvas is hidden at 4 seconds.
+        StartCoroutine(TurnFadOff(4f));//Turn the fade canvas off after 4 seconds
 
     }
 

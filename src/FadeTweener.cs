@@ -54,9 +54,7 @@ public class FadeTweener : MonoBehaviour
     {
         while (Group.alpha > 0)
         {
-            // This uses a fixed rate of 2 per second, so speed is ignored and a fade out lasts
-            // about half a second.
-            Group.alpha -= 2f * Time.deltaTime;
+            Group.alpha -= speed * Time.deltaTime;
 
             if (Group.alpha <= 0)
             {

@@ -82,9 +82,7 @@ public class LightmapTrees : MonoBehaviour
 			TheirLodRenderer.lightmapScaleOffset = OurMasterRenderer.lightmapScaleOffset;
 		}
 
-		// This group reads the Lod0 master of the C avocado tree and applies it to the Lod1
-		// copies, unlike the other groups, which pair matching LOD levels.
-		GameObj = GameObject.FindGameObjectWithTag("AvacadoTree_C_MasterLod0");
+		GameObj = GameObject.FindGameObjectWithTag("AvacadoTree_C_MasterLod1");
 		OurMasterRenderer = GameObj.GetComponent<Renderer>();	
 		GameObjs = GameObject.FindGameObjectsWithTag("AvacadoTree_C_LOD1");
 		foreach (GameObject InstanceGameObj in GameObjs)

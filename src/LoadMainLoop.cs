@@ -141,7 +141,7 @@ public class LoadMainLoop : MonoBehaviour {
 					
 		// The ad manager object stays active only for phone, tablet and TV builds that list it
 		// here.
-		if (!AndroidVersion && !IphoneVersion && !IpadVersion && !AndroidTVVersion && !AmazonTVVersion && !IOSTVVersion) { 
+		if (!AndroidVersion && !IphoneVersion && !IpadVersion && !UniversalVersion && !AndroidTVVersion && !AmazonTVVersion && !IOSTVVersion) { 
 			ChartboostManagerObj.SetActive(false);
 		}
 				
@@ -155,8 +155,8 @@ public class LoadMainLoop : MonoBehaviour {
 		}
 		
 		// TVVersion is always recomputed here, so its Inspector value is ignored. Mac, Windows 10
-		// and FB builds count as TV builds too.
-		if (AndroidTVVersion || AmazonTVVersion || IOSTVVersion || MacVersion || Win10Version || FBVersion) {
+		// PC and FB builds count as TV builds too.
+		if (AndroidTVVersion || AmazonTVVersion || IOSTVVersion || MacVersion || Win10PCVersion || FBVersion) {
 			TVVersion = true;
 		} else 
 			TVVersion = false;

@@ -1280,20 +1280,30 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 
 				} else {
 
-					builder.AddProduct("handful.10.sungas", ProductType.Consumable);
+					if (Script.Safari2Game && Script.FreeVersion) {
+						builder.AddProduct("safari2.handful.10.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.satchel.20.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.backpack.45.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.chest.100.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.cart.300.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.wagon.1000.sungas", ProductType.Consumable);
+						builder.AddProduct("safari2.shed.3000.sungas", ProductType.Consumable);
+					} else {
+						builder.AddProduct("handful.10.sungas", ProductType.Consumable);
 					
 					
-					builder.AddProduct("satchel.20.sungas", ProductType.Consumable);
+						builder.AddProduct("satchel.20.sungas", ProductType.Consumable);
 
-					builder.AddProduct("backpack.45.sungas", ProductType.Consumable);
+						builder.AddProduct("backpack.45.sungas", ProductType.Consumable);
 					
-					builder.AddProduct("chest.100.sungas", ProductType.Consumable);
+						builder.AddProduct("chest.100.sungas", ProductType.Consumable);
 					
-					builder.AddProduct("cart.300.sungas", ProductType.Consumable);
+						builder.AddProduct("cart.300.sungas", ProductType.Consumable);
 					
-					builder.AddProduct("wagon.1000.sungas", ProductType.Consumable);
+						builder.AddProduct("wagon.1000.sungas", ProductType.Consumable);
 					
-					builder.AddProduct("shed.3000.sungas", ProductType.Consumable);
+						builder.AddProduct("shed.3000.sungas", ProductType.Consumable);
+					}
 
 
 					
@@ -4261,35 +4271,35 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 						
 						if (Script.ZombieFortress) {
 							
-							BuyIAP(ZombieTrophyIAP[7]);
+							BuyIAP(ZombieFortressFireIAP[7]);
 							
 						}
 						
 						
 						if (Script.ZombieDinoGame) {
 							
-							BuyIAP(ZombieTrophyIAP[7]);
+							BuyIAP(ZombieDinoFireIAP[7]);
 							
 						}
 						
 						
 						if (Script.ZombieIceAgeGame) {
 							
-							BuyIAP(ZombieTrophyIAP[7]);
+							BuyIAP(ZombieIceAgeFireIAP[7]);
 							
 						}
 						
 						
 						if (Script.ZombieSafariGame) {
 							
-							BuyIAP(ZombieTrophyIAP[7]);
+							BuyIAP(ZombieSafariFireIAP[7]);
 							
 						}
 						
 						
 						if (Script.ZombieTrophyGame) {
 							
-							BuyIAP(ZombieTrophyIAP[7]);
+							BuyIAP(ZombieTrophyFireIAP[7]);
 							
 						}
 
@@ -5211,7 +5221,11 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 				else if (Script.ZombieFortress) {
 					
 					if (Script.MacVersion) {
-						
+						if (Script.FreeVersion) {
+							BuyIAP(ZombieFortressMacIAP[7]);
+						} else {
+							BuyIAP(ZombieFortressProMacIAP[7]);
+						}
 					} else {
 
 						if (Script.FreeVersion) {
@@ -5232,7 +5246,11 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 				else if (Script.ZombieDinoGame) {
 					
 					if (Script.MacVersion) {
-						
+						if (Script.FreeVersion) {
+							BuyIAP(ZombieDinoMacIAP[7]);
+						} else {
+							BuyIAP(ZombieDinoProMacIAP[7]);
+						}
 					} else {
 
 						if (Script.FreeVersion) {
@@ -5253,7 +5271,11 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 				else if (Script.ZombieIceAgeGame) {
 					
 					if (Script.MacVersion) {
-						
+						if (Script.FreeVersion) {
+							BuyIAP(ZombieIceAgeMacIAP[7]);
+						} else {
+							BuyIAP(ZombieIceAgeProMacIAP[7]);
+						}
 					} else {
 						
 						if (Script.FreeVersion) {
@@ -5274,7 +5296,11 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 				else if (Script.ZombieSafariGame) {
 					
 					if (Script.MacVersion) {
-						
+						if (Script.FreeVersion) {
+							BuyIAP(ZombieSafariMacIAP[7]);
+						} else {
+							BuyIAP(ZombieSafariProMacIAP[7]);
+						}
 					} else {
 
 						if (Script.FreeVersion) {
@@ -5295,7 +5321,11 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 				else if (Script.ZombieTrophyGame) {
 					
 					if (Script.MacVersion) {
-						
+						if (Script.FreeVersion) {
+							BuyIAP(ZombieTrophyMacIAP[7]);
+						} else {
+							BuyIAP(ZombieTrophyProMacIAP[7]);
+						}
 					} else {
 
 						if (Script.FreeVersion) {
