@@ -14,6 +14,8 @@ public static class Program {
 	public static void Main(string[] args) {
 		List<MonoBehaviour> scene = BuildScene(args);
 		LoadMainLoop boot = Find<LoadMainLoop>(scene);
+		MenuMainLoop menu = Find<MenuMainLoop>(scene);
+		Fade fade = Find<Fade>(scene);
 		Boot();
 		Console.WriteLine("Scenes: " + string.Join(", ", Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name)));
 		Console.WriteLine("TVVersion " + boot.TVVersion + ", MobileVersion " + boot.MobileVersion);
@@ -29,8 +31,6 @@ public static class Program {
 				continue;
 			}
 			Run(5);
-			MenuMainLoop menu = Find<MenuMainLoop>(scene);
-			Fade fade = Find<Fade>(scene);
 			Console.WriteLine("Sungas " + menu.Sungas + ", sound paused " + AudioListener.pause + ", fade alpha " + fade.fadeCanvasGroup.alpha.ToString("0.00") + ", fade canvas shown " + fade.CanvasObj.activeSelf);
 		}
 	}
@@ -49,6 +49,7 @@ public static class Program {
 		menuObj.tag = "MenuMainLoop";
 		MenuMainLoop menu = Add<MenuMainLoop>(scene, menuObj);
 		menu.MusicTheme = menuObj.AddComponent<AudioSource>();
+		// The menu music plays on awake.
 		menu.MusicTheme.Play();
 		menu.Etc = Add<Etc>(scene, new GameObject("Etc"));
 		GameObject gameObj = new GameObject("MainLoop");
@@ -114,10 +115,11 @@ public static class Program {
 		MonoBehaviour component = scene.FirstOrDefault(c => c.GetType().Name == words[0]);
 		Type[] parameters = words.Length > 2 ? new Type[] { typeof(int) } : Type.EmptyTypes;
 		MethodInfo method = words.Length > 1 && component != null ? component.GetType().GetMethod(words[1], parameters) : null;
-		if (method == null || (words.Length > 2 && !int.TryParse(words[2], out _))) {
+		int number = 0;
+		if (method == null || (words.Length > 2 && !int.TryParse(words[2], out number))) {
 			return false;
 		}
-		method.Invoke(component, words.Length > 2 ? new object[] { int.Parse(words[2]) } : null);
+		method.Invoke(component, words.Length > 2 ? new object[] { number } : null);
 		return true;
 	}
 

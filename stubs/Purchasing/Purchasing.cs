@@ -99,7 +99,7 @@ namespace UnityEngine.Purchasing {
 
 		public void InitiatePurchase(string productId) {
 			Product product = products.WithID(productId);
-			bool paid = UnityPurchasing.nextPurchasePaid && product != null;
+			bool paid = UnityPurchasing.nextPurchasePaid;
 			UnityPurchasing.nextPurchasePaid = false;
 			if (paid) {
 				listener.ProcessPurchase(new PurchaseEventArgs { purchasedProduct = product });
