@@ -52,8 +52,7 @@ public static class Program {
 		// The menu music plays on awake.
 		menu.MusicTheme.Play();
 		menu.Etc = Add<Etc>(scene, new GameObject("Etc"));
-		GameObject gameObj = new GameObject("MainLoop");
-		menu.MainLoop = Add<MainLoop>(scene, gameObj);
+		menu.MainLoop = Add<MainLoop>(scene, new GameObject("MainLoop"));
 		menu.MainLoop.GameOverPanel = new GameObject("GameOverPanel");
 
 		boot.ChartboostManagerObj = new GameObject("ChartboostManager");

@@ -114,9 +114,9 @@ namespace UnityEngine {
 
 		// Runs to the first yield at once; Host.Frame advances it after that.
 		public void StartCoroutine(IEnumerator routine) {
-			Host.Routine started = new Host.Routine(this, routine);
-			Host.routines.Add(started);
-			started.Step();
+			Host.Routine coroutine = new Host.Routine(this, routine);
+			Host.routines.Add(coroutine);
+			coroutine.Step();
 		}
 
 		internal void Wake() {
