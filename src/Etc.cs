@@ -191,7 +191,7 @@ public class Etc : MonoBehaviour {
     public string Safari2UnlockedAndroidID = "com.example.safari2unlocked";
     public string Dino2UnlockedAndroidID = "com.example.dino2unlocked";
     public string TrophyUnlockedAndroidID = "com.example.trophyhuntunlocked";
-    public string DinoSafariUnlockedAndroidID = "com.example.dino2unlocked";
+    public string DinoSafariUnlockedAndroidID = "com.example.dinosaursafariunlocked";
     public string Safari4x4UnlockedAndroidID = "com.example.safari4x4unlocked";
 
     [Header("Rate Me ID's - Android Amazon")]

@@ -14,6 +14,7 @@ public class NoticeTests : GameTest {
 	[Theory]
 	[InlineData("FreeVersion AmazonVersion AssassinGame", "store URL http://www.amazon.com/gp/mas/dl/android?p=com.example.dinosaurassassinfreekindle")]
 	[InlineData("AllUnlockedVersion AndroidVersion IceAgeGame", "store URL market://details?id=com.example.iceagehunterunlocked")]
+	[InlineData("AllUnlockedVersion AndroidVersion DinoSafariGame", "store URL market://details?id=com.example.dinosaursafariunlocked")]
 	[InlineData("FreeVersion IphoneVersion AssassinGame", "Apple id ASSASSIN_FREE_ITUNES_ID")]
 	[InlineData("FreeVersion IpadVersion AssassinGame", "Apple id ASSASSIN_HD_FREE_ITUNES_ID")]
 	[InlineData("TVVersion AndroidVersion AssassinGame", null)]
