@@ -11,13 +11,16 @@ public static class Program {
 	// The ids that InitializePurchasing itself registers for a hunter game.
 	public static readonly string[] HunterIds = { "handful.10.sungas", "satchel.20.sungas", "backpack.45.sungas", "chest.100.sungas", "cart.300.sungas", "wagon.1000.sungas", "shed.3000.sungas", "golden.ticket" };
 
+	// The store's product id arrays, set in its inspector.
+	public static readonly FieldInfo[] ProductArrays = typeof(OurStoreKitEventListener).GetFields().Where(f => f.FieldType == typeof(string[])).ToArray();
+
 	public static void Main(string[] args) {
 		List<MonoBehaviour> scene = BuildScene(args);
 		LoadMainLoop boot = Find<LoadMainLoop>(scene);
 		MenuMainLoop menu = Find<MenuMainLoop>(scene);
 		Fade fade = Find<Fade>(scene);
 		Boot();
-		Console.WriteLine("Scenes: " + string.Join(", ", Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name)));
+		Console.WriteLine("Scenes: " + string.Join(", ", Scenes()));
 		Console.WriteLine("TVVersion " + boot.TVVersion + ", MobileVersion " + boot.MobileVersion);
 		Console.WriteLine(boot.ChartboostManagerObj.activeSelf ? "Ads: AppId " + boot.ChartboostManager.AppId : "Ads: off");
 		string line;
@@ -62,7 +65,7 @@ public static class Program {
 
 		boot.OurStoreKitScript = Add<OurStoreKitEventListener>(scene, new GameObject("OurStoreKitEventListener"));
 		boot.OurStoreKitScript.Script = menu;
-		foreach (FieldInfo field in typeof(OurStoreKitEventListener).GetFields().Where(f => f.FieldType == typeof(string[]))) {
+		foreach (FieldInfo field in ProductArrays) {
 			field.SetValue(boot.OurStoreKitScript, HunterIds.Clone());
 		}
 		menu.OurStoreKitScript = boot.OurStoreKitScript;
@@ -103,6 +106,11 @@ public static class Program {
 		for (float end = Time.time + seconds; Time.time < end;) {
 			Host.Frame();
 		}
+	}
+
+	// The loaded scenes' names, in load order.
+	public static string[] Scenes() {
+		return Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name).ToArray();
 	}
 
 	public static T Find<T>(List<MonoBehaviour> scene) where T : MonoBehaviour {

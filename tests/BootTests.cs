@@ -6,15 +6,11 @@ using Xunit;
 
 // J1: the boot.
 public class BootTests : GameTest {
-	static string[] Scenes() {
-		return Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name).ToArray();
-	}
-
 	[Fact]
 	public void Boot_SetsTheScreenLoadsTheMenuAndTheTitlesAnimals() {
 		Boot("FreeVersion", "AndroidVersion", "AssassinGame");
 		LoadMainLoop boot = Get<LoadMainLoop>();
-		Assert.Equal(new[] { "MainMenu - Plants", "MainMenu - Tree", "MainMenu - All Plants", "MainMenu - All Trees", "MainMenu - Terrrain", "AnimalsSafari", "AnimalsIceAge", "AnimalsDinosaur" }, Scenes());
+		Assert.Equal(new[] { "MainMenu - Plants", "MainMenu - Tree", "MainMenu - All Plants", "MainMenu - All Trees", "MainMenu - Terrrain", "AnimalsSafari", "AnimalsIceAge", "AnimalsDinosaur" }, Program.Scenes());
 		Assert.False(boot.TVVersion);
 		Assert.True(boot.MobileVersion);
 		Assert.True(boot.ChartboostManagerObj.activeSelf);
@@ -70,6 +66,6 @@ public class BootTests : GameTest {
 	[InlineData("Safari4x4Game", "Animals4x4Safari")]
 	public void Boot_AddsTheTitlesAnimalScene(string title, string animals) {
 		Boot(title);
-		Assert.Equal(animals, Scenes().Skip(5).Single());
+		Assert.Equal(animals, Program.Scenes().Skip(5).Single());
 	}
 }

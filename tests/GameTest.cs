@@ -51,7 +51,7 @@ public abstract class GameTest {
 
 	// Every product array holds its own ids, named after it, so that a wrong array shows.
 	protected void OwnIds() {
-		foreach (FieldInfo field in typeof(OurStoreKitEventListener).GetFields().Where(f => f.FieldType == typeof(string[]))) {
+		foreach (FieldInfo field in Program.ProductArrays) {
 			field.SetValue(Get<OurStoreKitEventListener>(), Program.HunterIds.Select(id => field.Name + "." + id).ToArray());
 		}
 	}
