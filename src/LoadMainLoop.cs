@@ -127,8 +127,8 @@ public class LoadMainLoop : MonoBehaviour {
 		// -1 leaves the frame rate at the platform default during loading; Start caps it at 30
 		// afterwards.
 		Application.targetFrameRate = -1;
-		// -1 keeps the screen from dimming while the game runs.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming while the game runs.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Screen.autorotateToPortrait = false;
 		Screen.autorotateToPortraitUpsideDown = false;
 		Screen.autorotateToLandscapeLeft = true;

@@ -24,6 +24,10 @@ namespace UnityEngine {
 		public static DeviceType deviceType = DeviceType.Desktop;
 	}
 
+	public static class SleepTimeout {
+		public const int NeverSleep = -1;
+	}
+
 	public static class Screen {
 		public static int sleepTimeout;
 		public static bool autorotateToPortrait;
