@@ -3,7 +3,7 @@ using ChartboostSDK;
 using UnityEngine;
 using Xunit;
 
-// J2 to J4: the ads and their rewarded videos.
+// The ads and their rewarded videos.
 public class AdTests : GameTest {
 	// The video button as the menu or the game-over screen has it: check, then show.
 	void Press(bool die, bool check = true) {

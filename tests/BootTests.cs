@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// J1: the boot.
+// The boot.
 public class BootTests : GameTest {
 	[Fact]
 	public void Boot_SetsTheScreenLoadsTheMenuAndTheTitlesAnimals() {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J11 and J12: the screen fades and the panel fade.
+// The screen fades and the panel fade.
 public class FadeTests : GameTest {
 	// Runs frames until the fade canvas goes off, 10 s at most; the game time that took.
 	static float UntilCanvasOff(Fade fade) {

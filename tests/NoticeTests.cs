@@ -1,7 +1,7 @@
 using System.Reflection;
 using Xunit;
 
-// J9 and J10: the rate dialog and the notices.
+// The rate dialog and the notices.
 public class NoticeTests : GameTest {
 	[Fact]
 	public void RateMe_ShowsTheDialogWithTheStoreLink() {

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// J13 and J14: the tree lightmaps and the re-link after a scene change.
+// The tree lightmaps and the re-link after a scene change.
 public class SceneTests : GameTest {
 	// The copies' tags of every tree group; its master's tag has MasterLod for LOD or Lod.
 	static readonly string[] CopyTags = {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// J5 to J8: the store.
+// The store.
 public class StoreTests : GameTest {
 	[Fact]
 	public void StoreSetup_RegistersTheEditionsCatalogue() {
