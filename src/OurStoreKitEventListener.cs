@@ -1280,30 +1280,22 @@ public class OurStoreKitEventListener : MonoBehaviour, IStoreListener
 
 				} else {
 
-					if (Script.Safari2Game && Script.FreeVersion) {
-						builder.AddProduct("safari2.handful.10.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.satchel.20.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.backpack.45.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.chest.100.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.cart.300.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.wagon.1000.sungas", ProductType.Consumable);
-						builder.AddProduct("safari2.shed.3000.sungas", ProductType.Consumable);
-					} else {
-						builder.AddProduct("handful.10.sungas", ProductType.Consumable);
+					// The free Safari2 game sells its own packs, as PurchaseItem buys them.
+					string packPrefix = Script.Safari2Game && Script.FreeVersion ? "safari2." : "";
+					builder.AddProduct(packPrefix + "handful.10.sungas", ProductType.Consumable);
 					
 					
-						builder.AddProduct("satchel.20.sungas", ProductType.Consumable);
+					builder.AddProduct(packPrefix + "satchel.20.sungas", ProductType.Consumable);
 
-						builder.AddProduct("backpack.45.sungas", ProductType.Consumable);
+					builder.AddProduct(packPrefix + "backpack.45.sungas", ProductType.Consumable);
 					
-						builder.AddProduct("chest.100.sungas", ProductType.Consumable);
+					builder.AddProduct(packPrefix + "chest.100.sungas", ProductType.Consumable);
 					
-						builder.AddProduct("cart.300.sungas", ProductType.Consumable);
+					builder.AddProduct(packPrefix + "cart.300.sungas", ProductType.Consumable);
 					
-						builder.AddProduct("wagon.1000.sungas", ProductType.Consumable);
+					builder.AddProduct(packPrefix + "wagon.1000.sungas", ProductType.Consumable);
 					
-						builder.AddProduct("shed.3000.sungas", ProductType.Consumable);
-					}
+					builder.AddProduct(packPrefix + "shed.3000.sungas", ProductType.Consumable);
 
 
 					
